@@ -1,0 +1,6 @@
+using System.Windows;
+
+namespace DesktopShutdown{
+    public partial class App : Application {
+    }
+}
