@@ -1,9 +1,9 @@
 namespace jp.seldarix.paso.DesktopShutdown.Properties {
     /// <summary>
-    /// Resources classは型をつけいたリソースのlook upのためのものなどです。
+    /// 厳密に型指定されたリソースを検索するためのリソース クラスです。
     /// </summary>
-    // このクラスはStronglyTypedResourceBuilderによりStorngly Typed Resource Builder
-    // クラスがツールによって自動生成されました。
+    // このクラスは、StronglyTypedResourceBuilderクラスによって
+    // ツールで自動生成されました。
     // メンバを追加したり削除したりするには.ResXファイルを編集して、
     // /str オプションを指定して、あなたのVSプロジェクトを再構築してください。
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
